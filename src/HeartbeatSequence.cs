@@ -1,0 +1,61 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class HeartbeatSequence : MonoBehaviour {
+    public AudioClip sound1;
+    public AudioClip sound2;
+    public AudioClip sound3;
+    public AudioClip sound4;
+    public AudioSource source;
+    public AudioSource heart;
+    private bool b= false;
+    private bool bo = false;
+
+    /// <summary>
+    /// Runs as a coroutine on trigger entry; total length is about 23 seconds of scaled time, with
+    /// the heartbeat fading in from the start.
+    /// </summary>
+    public IEnumerator OnTriggerEnter()
+    {
+        b = true;
+        heart.mute = false;
+        heart.volume = 0;
+        source.enabled = true;
+        yield return new WaitForSeconds(2.5f);
+
+        source.audio.clip = sound1;
+        source.audio.Play();
+        yield return new WaitForSeconds(2.5f);
+        source.audio.Stop();
+
+        source.audio.clip = sound2;
+        source.audio.Play();
+        yield return new WaitForSeconds(3f);
+        source.audio.Stop();
+
+        source.audio.clip = sound3;
+        source.audio.Play();
+        yield return new WaitForSeconds(7f);
+        source.audio.Stop();
+
+        source.audio.clip = sound4;
+        source.audio.Play();
+        // Disabling the source right after Play stops sound4 from being heard through it.
+        source.enabled = false;
+        yield return new WaitForSeconds(4f);
+
+        bo = true;
+        yield return new WaitForSeconds(4f);
+        heart.mute = true;
+    }
+
+    public virtual void Update()
+    {
+        // Fades the heartbeat up at 0.5 per second to a ceiling of 0.3, taking roughly 0.6
+        // seconds.
+        if (b && heart.volume < 0.3f) heart.volume += Time.deltaTime / 2;
+        // Both lines run once bo is set; if volume is below 0.3 they cancel each other out.
+        if (bo && heart.volume > 0) heart.volume -= Time.deltaTime / 2;
+    }
+}

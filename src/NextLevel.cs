@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class NextLevel : MonoBehaviour {
+
+    public int level = 3;
+public static	bool available_lvl = false;
+	public static object name_hit_raycast;
+	//функция триггера
+	public void OnTriggerEnter () {
+		// Any collider entering loads scene index level, which defaults to 3.
+		Application.LoadLevel(level);
+	}
+}
