@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class KeyUp : MonoBehaviour {
+	public static bool available_keyUp = false; // ПЕРЕМЕННАЯ - Даёт доступ к записи из handler_objects.cs
+	public static object name_hit_raycast; // имя объекта, на который направлен рэйкаст
+}
