@@ -6,7 +6,7 @@ public class ComponentClick : UnityEngine.MonoBehaviour {
 	private bool ready = false;
 	
 	public virtual void OnTriggerEnter() {
-		if (this.ready) {
+		if (!this.ready) {
 			// offComponent is switched off before onComponent is switched on, so if both name one
 			// component it ends enabled.
 			Boo.Lang.Runtime.RuntimeServices.SetProperty(this.target.GetComponent(this.offComponent), "enabled", false);

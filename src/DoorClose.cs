@@ -9,6 +9,10 @@ public class DoorClose : UnityEngine.MonoBehaviour {
 	public UnityEngine.AudioSource source;
 	
 	public virtual void OnTriggerEnter() {
+		this.@object.animation.clip = this._amination;
+		this.@object.animation.Play();
+		this.source.clip = this.sound;
+		this.source.Play();
 	}
 	
 	public virtual void Main() {

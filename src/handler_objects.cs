@@ -43,6 +43,7 @@ public class handler_objects : MonoBehaviour {
         SwitchFour.available_g4 = false;
         NextLevel.available_lvl = false; // это новая инициализация NextLevel скрипта 
         Fnish.available_finish = false; // это новая инициализация Fnish скрипта переменной (available_finish). обнуление для нормальной работы скрипта Fnish.cs
+        cupboard.available_cup = false; // обнуление для нормальной работы скрипта cupboard.cs
 
 		// Cursors are also hidden each frame, and one of them reappears only on a hit.
 		redTarget.enabled = false;

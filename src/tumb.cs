@@ -26,6 +26,8 @@ public class SwitchOne : MonoBehaviour {
 			config.t_one = true;
 			audio.Play();
 		}
+		// A toggle that leaves all four switches on starts the generator.
+		if (config.t_one && config.t_two && config.t_three && config.t_four) Events.eventScene2Generator = true;
 	}
 	/// <summary>
 	/// Toggles only on the Use press frame, when the ray is aimed at this object by name and
@@ -64,6 +66,7 @@ public class SwitchTwo : MonoBehaviour {
 			config.t_two = true;
 			audio.Play();
 		}
+		if (config.t_one && config.t_two && config.t_three && config.t_four) Events.eventScene2Generator = true;
 	}
 	public void Update (){
 		if (Input.GetButtonDown ("Use")){
@@ -95,6 +98,7 @@ public class SwitchThree : MonoBehaviour {
 			config.t_three = true;
 			audio.Play();
 		}
+		if (config.t_one && config.t_two && config.t_three && config.t_four) Events.eventScene2Generator = true;
 	}
 	public void Update (){
 		if (Input.GetButtonDown ("Use")){
@@ -125,6 +129,7 @@ public class SwitchFour : MonoBehaviour {
 			config.t_four = true;
 			audio.Play();
 		}
+		if (config.t_one && config.t_two && config.t_three && config.t_four) Events.eventScene2Generator = true;
 	}
 	public void Update (){
 		if (Input.GetButtonDown ("Use")){
