@@ -4,7 +4,7 @@ using Xunit;
 
 public class MainMenuTests : GameTest
 {
-    static Menu2 OpenMenu()
+    internal static Menu2 OpenMenu()
     {
         Events.eventMenuTitle = Events.eventMenuScene = true;
         Scenes.Load(0);
@@ -60,9 +60,7 @@ public class MainMenuSettingsTests : GameTest
     {
         config.screenWidth = 1024;
         config.screenHeight = 768;
-        Events.eventMenuTitle = Events.eventMenuScene = true;
-        Scenes.Load(0);
-        Run(0.1f);
+        MainMenuTests.OpenMenu();
         Click("Settings");
         Click("1024x768");
         Click("1280x720");
@@ -79,9 +77,7 @@ public class MainMenuSettingsTests : GameTest
     [Fact]
     public void VolumeSliderSetsTheSources()
     {
-        Events.eventMenuTitle = Events.eventMenuScene = true;
-        Scenes.Load(0);
-        Run(0.1f);
+        MainMenuTests.OpenMenu();
         Click("Settings");
         Click("Audio");
         Click("slider", 0.25f);
@@ -92,9 +88,7 @@ public class MainMenuSettingsTests : GameTest
     [Fact]
     public void LanguageChoiceSwitchesTheTextsAndWritesTheFile()
     {
-        Events.eventMenuTitle = Events.eventMenuScene = true;
-        Scenes.Load(0);
-        Run(0.1f);
+        MainMenuTests.OpenMenu();
         Click("Settings");
         Click("Game");
         Click(config.language);
