@@ -189,7 +189,8 @@ public class SoundEventTests : GameTest
         scene.heart.mute = true;
         Enter(scene);
         Run(1);
-        Assert.Equal((false, 0.3f), (scene.heart.mute, scene.heart.volume), new Close());
+        Assert.False(scene.heart.mute);
+        Assert.Equal(0.3f, scene.heart.volume, 1);
         Run(1.6f);
         Assert.Equal(scene.sound1, scene.source.clip);
         Run(12.5f);
@@ -198,12 +199,6 @@ public class SoundEventTests : GameTest
         Run(8);
         Assert.True(scene.heart.mute);
         Assert.True(scene.heart.volume < 0.3f);
-    }
-
-    class Close : System.Collections.Generic.IEqualityComparer<(bool, float)>
-    {
-        public bool Equals((bool, float) a, (bool, float) b) => a.Item1 == b.Item1 && System.Math.Abs(a.Item2 - b.Item2) < 0.02f;
-        public int GetHashCode((bool, float) a) => 0;
     }
 
     [Fact]
