@@ -88,7 +88,7 @@ namespace UnityEngine
             owner.components.Add(this);
         }
 
-        public override string name { get => gameObject.name; set => gameObject.name = value; }
+        public override string name => gameObject.name;
         public Transform transform => gameObject.transform;
         public string tag => gameObject.tag;
         public bool CompareTag(string tag) => gameObject.tag == tag;
