@@ -61,7 +61,6 @@ public static class Scenes
         steps.audioSource = Source(player);
         player.AddComponent<Fatigue>().fatigue = Picture("Fatigue bar", true);
         player.AddComponent<MouseLook>().sensitivityX = config.mouseSpeed;
-        player.AddComponent<PlayerSetup>().player = player;
 
         var head = new GameObject("Player camera") { tag = "MainCamera" };
         head.transform.parent = player.transform;

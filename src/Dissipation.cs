@@ -9,6 +9,7 @@ public class Dissipation : UnityEngine.MonoBehaviour {
 		// s turns true only once lights[0] has been enabled. lights needs at least three entries,
 		// since index 2 is used.
 		if (this.s && !this.vkl) {
+			this.vkl = true;
 			Boo.Lang.Runtime.RuntimeServices.SetProperty(this.lights[0].GetComponent("Flicker"), "enabled", true);
 			yield return new UnityEngine.WaitForSeconds(1);
 			var len = UnityScript.Lang.Extensions.get_length(this.lights) - 1;

@@ -46,6 +46,7 @@ public class HeartbeatSequence : MonoBehaviour {
         yield return new WaitForSeconds(4f);
 
         bo = true;
+        b = false;
         yield return new WaitForSeconds(4f);
         heart.mute = true;
     }
@@ -55,7 +56,7 @@ public class HeartbeatSequence : MonoBehaviour {
         // Fades the heartbeat up at 0.5 per second to a ceiling of 0.3, taking roughly 0.6
         // seconds.
         if (b && heart.volume < 0.3f) heart.volume += Time.deltaTime / 2;
-        // Both lines run once bo is set; if volume is below 0.3 they cancel each other out.
+        // Once bo is set, b is cleared and the heartbeat fades out at 0.5 per second.
         if (bo && heart.volume > 0) heart.volume -= Time.deltaTime / 2;
     }
 }

@@ -75,7 +75,7 @@ public class SlowMotionFade : MonoBehaviour {
         }
 
         // Destroy is called on every frame once the time scale passes 0.36.
-        if (b == true && Time.timeScale <= 0.36)
+        if (b == true && Time.timeScale > 0.36)
         {
             Destroy(girl);
         }

@@ -49,8 +49,8 @@ public class TransformPosition : MonoBehaviour
    	}
 	
     public virtual void dropCom () {
-		// This destroys a SunShafts on this object, not the one on myCam.
-		Destroy (GetComponent(typeof(SunShafts)));	
+		// Removes the sun shafts that the sequence switched on from myCam.
+		Destroy (myCam.GetComponent(typeof(SunShafts)));	
 	}
 	
     public virtual void onLight () {

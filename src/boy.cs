@@ -21,8 +21,7 @@ public class boy : MonoBehaviour {
 
 	public boy (){
 		
-		// Timer is set but never read; TimerDown starts at 0, so monstrAct runs on the first
-		// Update after the trigger.
+		// Timer is the delay from the trigger to monstrAct; entry starts TimerDown from it.
 		Timer = 10;
 	}
 
@@ -32,6 +31,7 @@ public class boy : MonoBehaviour {
         source.Play();
         ((Behaviour)point.GetComponent("Lightbulb")).enabled = true;
 		startTimer = true;
+		TimerDown = Timer;
 		// The monster is placed at the first point on entry and moved to the second once monstrAct
 		// fires, which then repeats every frame.
 		monstr.transform.position = new Vector3 (x, y, z);

@@ -63,15 +63,17 @@ public class LightEventTests : GameTest
     }
 
     [Fact]
-    public void BoyLightsTheBulbThenMovesTheMonster()
+    public void BoyLightsTheBulbThenMovesTheMonsterTenSecondsLater()
     {
         var scene = Scripted<boy>();
         Lamp(scene.point.gameObject, typeof(Lightbulb));
         (scene.x, scene.x1) = (2, 4);
         Enter(scene);
-        Assert.Equal(2, scene.monstr.transform.position.x);
         Assert.True(scene.point.GetComponent<Lightbulb>().enabled && scene.source.isPlaying);
-        Frame();
+        Run(9.9f);
+        Assert.Equal(2, scene.monstr.transform.position.x);
+        Assert.True(scene.point.enabled);
+        Run(0.2f);
         Assert.Equal(4, scene.monstr.transform.position.x);
         Assert.False(scene.point.enabled);
     }
@@ -138,6 +140,8 @@ public class LightEventTests : GameTest
         Run(1.5f);
         Assert.Equal(9, scene.player.transform.position.x);
         Assert.True(scene.alight[0].enabled && shafts.sunShaftBlurRadius > 0.7f);
+        Run(5);
+        Assert.False(shafts);
     }
 
     [Fact]
@@ -183,7 +187,7 @@ public class LightEventTests : GameTest
 public class SoundEventTests : GameTest
 {
     [Fact]
-    public void HeartbeatSequencePlaysFourSoundsAndFadesTheHeart()
+    public void HeartbeatSequencePlaysFourSoundsAndFadesTheHeartBeforeTheMute()
     {
         var scene = Scripted<HeartbeatSequence>();
         scene.heart.mute = true;
@@ -196,9 +200,11 @@ public class SoundEventTests : GameTest
         Run(12.5f);
         Assert.Equal(scene.sound4, scene.source.clip);
         Assert.False(scene.source.enabled);
-        Run(8);
+        Run(4.7f);
+        Assert.False(scene.heart.mute);
+        Assert.Equal(0, scene.heart.volume, 3);
+        Run(3.4f);
         Assert.True(scene.heart.mute);
-        Assert.True(scene.heart.volume < 0.3f);
     }
 
     [Fact]
@@ -440,8 +446,11 @@ public class ObjectAndCameraEventTests : GameTest
         Assert.True(scene.cam.fieldOfView < 52 && !scene.audio.enabled);
         Run(0.3f);
         Assert.Equal(scene.sound, scene.audio.played.Single());
+        Assert.True(scene.girl);
+        Run(0.5f);
         Assert.False(scene.girl);
-        Run(2);
+        Assert.Equal(-1, Application.requestedLevel);
+        Run(1);
         Assert.Equal(5, Application.requestedLevel);
     }
 

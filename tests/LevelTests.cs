@@ -4,9 +4,20 @@ using Xunit;
 public class LevelCheckpointAndCreditsTests : GameTest
 {
     [Fact]
-    public void NextLevelAsksForItsLevel()
+    public void NextLevelAsksForItsLevelOnEntryAndOnAimedUse()
     {
-        Enter(Scripted<NextLevel>());
+        Level1();
+        var exit = Scripted<NextLevel>();
+        exit.gameObject.tag = "LoadLevel";
+        exit.gameObject.AddComponent<UnityEngine.Collider>().size = new UnityEngine.Vector3(0.3f, 0.3f, 0.3f);
+        exit.transform.position = new UnityEngine.Vector3(1, 0.8f, 1);
+        Press("Use");
+        Assert.Equal(-1, UnityEngine.Application.requestedLevel);
+        Turn(45);
+        Press("Use");
+        Assert.Equal(3, UnityEngine.Application.requestedLevel);
+        UnityEngine.Application.requestedLevel = -1;
+        Enter(exit);
         Assert.Equal(3, UnityEngine.Application.requestedLevel);
     }
 

@@ -138,9 +138,9 @@ public class TorchTests : GameTest
     [Fact]
     public void PickedUpTorchLightsAfterADelayAndDrains()
     {
+        config.Up_spot = false;
         Level1();
         var torch = Reset(1, 1);
-        config.Up_spot = false;
         Press("Torch");
         Run(0.1f);
         Assert.False(torch.torch.enabled);

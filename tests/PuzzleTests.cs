@@ -133,6 +133,7 @@ public class ValveAndGeneratorTests : GameTest
         Run(5.1f);
         Assert.False(room.spot.GetComponent<Light>().enabled);
         Enter(fade);
+        Enter(fade);
         Run(1.1f);
         Assert.All(fade.lights, l => Assert.False(l.enabled));
         Assert.Equal(fade.ambientClip, fade.audio.played.Single());
