@@ -49,8 +49,9 @@ public class TransformPosition : MonoBehaviour
    	}
 	
     public virtual void dropCom () {
-		// Removes the sun shafts that the sequence switched on from myCam.
+		// Removes the sun shafts that the sequence switched on from myCam and ends the sequence.
 		Destroy (myCam.GetComponent(typeof(SunShafts)));	
+		onTrigger = false;
 	}
 	
     public virtual void onLight () {

@@ -142,6 +142,7 @@ public class LightEventTests : GameTest
         Assert.True(scene.alight[0].enabled && shafts.sunShaftBlurRadius > 0.7f);
         Run(5);
         Assert.False(shafts);
+        scene.Update();
     }
 
     [Fact]
