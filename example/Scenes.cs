@@ -85,6 +85,7 @@ public static class Scenes
         var torch = spot.AddComponent<Torch>();
         torch.torch = spot.AddComponent<Light>();
         torch.sound_on = Clip("torch click");
+        torch.sound_off = Clip("torch click off");
         torch.audioSource = Source(spot);
 
         var floor = Thing("Floor", "Wood", new Vector3(0, -1, 0), new Vector3(40, 1, 40));

@@ -114,7 +114,7 @@ public class BoxFall : UnityEngine.MonoBehaviour {
 			// One shrink step runs per frame while inside. From 400 px, the width first drops
 			// below 70 on frame 166, about 2.8 s at 60 fps.
 			StartCoroutine ("button");
-			if (UnityEngine.Input.GetButtonDown("Use")) {
+			if (UnityEngine.Input.GetButtonDown("Use") && this.GUIborder.pixelInset.width >= 70) {
 				this.box.animation.clip = this.anim;
 				this.box.animation.Play();
 				this.source.audio.PlayOneShot(this.fall);
@@ -160,7 +160,7 @@ public class BoxFall : UnityEngine.MonoBehaviour {
 		// Where's the mouse?
 		var mousePos = UnityEngine.Input.mousePosition;
 		// Actual cursor position
-		var pos = new UnityEngine.Rect(mousePos.x, UnityEngine.Screen.height - mousePos.y, this._cursorImage.width, this._cursorImage.width);
+		var pos = new UnityEngine.Rect(mousePos.x, UnityEngine.Screen.height - mousePos.y, this._cursorImage.width, this._cursorImage.height);
 		// Actual switch to cursor image
 		UnityEngine.GUI.Label(pos, this._cursorImage);
 	}

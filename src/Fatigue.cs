@@ -12,8 +12,8 @@ public class Fatigue : UnityEngine.MonoBehaviour {
 			inset.width = width;
 			this.fatigue.pixelInset = inset;
 		}
-		// Rates scale with width, so draining takes the same time at each listed resolution. Other
-		// widths leave both at 0, and the bar never moves.
+		// Rates scale with width, so draining takes the same time at each resolution. Other widths
+		// get the same rates from the width itself.
 		switch (UnityEngine.Screen.width) {
 			case 1024:
 				// bottom/top is 1.6, so a full bar empties in 40.6/runSpeed seconds and refills in
@@ -34,6 +34,8 @@ public class Fatigue : UnityEngine.MonoBehaviour {
 				this.bottom = 75.59055f;
 				break ;
 			default:
+				this.top = width / 40.64f;
+				this.bottom = width / 25.4f;
 				break ;
 		}
 	}

@@ -41,9 +41,9 @@ public class HeartbeatSequence : MonoBehaviour {
 
         source.audio.clip = sound4;
         source.audio.Play();
-        // Disabling the source right after Play stops sound4 from being heard through it.
-        source.enabled = false;
         yield return new WaitForSeconds(4f);
+        // The source is switched off once sound4 has had its 4 s.
+        source.enabled = false;
 
         bo = true;
         b = false;

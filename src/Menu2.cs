@@ -52,9 +52,9 @@ public class Menu2:MonoBehaviour
 //Добавляем МЫШЬ координаты для перемещения
 		  float w = cursorImage.width;
 		  // GUI y runs top-down but Input.mousePosition y runs bottom-up, so y is flipped. With
-		  // Screen.height 768 and mouse y 100, the label sits at y 668. The rect is square, sized
-		  // by the texture width.
-		  var rect = new Rect(position.x, (Screen.height - position.y), w, w);
+		  // Screen.height 768 and mouse y 100, the label sits at y 668. The rect takes the
+		  // texture's size.
+		  var rect = new Rect(position.x, (Screen.height - position.y), w, cursorImage.height);
 		  GUI.Label(rect, cursorImage);
 	}
 	
@@ -92,8 +92,8 @@ public class Menu2:MonoBehaviour
      else if( Language.thisLanguage=="Ru")
       Language.RUdescription();
 	  
-	    // A key press only counts after the title has finished and before the scene has completed.
-	    if(Input.anyKey&&Events.eventMenuScene==false && Events.eventMenuTitle==true)
+	    // Only the first key press after the title has finished counts; textOut is cleared by it.
+	    if(Input.anyKey&&textOut==true&&Events.eventMenuScene==false && Events.eventMenuTitle==true)
 	    {
 	     textOut=false;
 	     StartCoroutine(Scene());

@@ -5,8 +5,8 @@ public class MenuDoorB:MonoBehaviour
  public AudioClip sound;
     public void Update()
 {
- // A new delayed play starts every frame the flag holds, and each one fires 1.7 s after it starts.
- if( Events.eventMenuScene==true)StartCoroutine(play());
+ // Once the flag holds, one delayed play starts, 1.7 s ahead, and the script switches itself off.
+ if( Events.eventMenuScene==true){StartCoroutine(play());enabled=false;}
  }
 
 public IEnumerator play()

@@ -10,8 +10,8 @@ public class  Music : MonoBehaviour {
     public void Update()
 {
 
-// Runs every frame the flag is true, and each Play starts the clip over from the beginning.
-if(TuuPlaybackEnabled==true) {
+// While the flag is true the clip is started whenever it is not already playing.
+if(TuuPlaybackEnabled==true && !tuuSource.isPlaying) {
  tuuSource.clip=TuuClip;
  tuuSource.Play();
   }

@@ -11,12 +11,17 @@ public class SilhouetteGirl : MonoBehaviour
 	public AudioClip aLight;
 	public Light[] ofLight;
 	private int i;
+	private bool started;
 	
 	public SilhouetteGirl () {}
 	
 	
     public virtual void OnTriggerEnter () {
-    	StartCoroutine(offLight());
+    	// The sequence runs once; it destroys the lights, so a second run would find none.
+    	if(!started){
+    		started = true;
+    		StartCoroutine(offLight());
+    	}
 	}
 	
     public virtual IEnumerator offLight () {

@@ -26,13 +26,14 @@ public class SoundZone : MonoBehaviour
 	}
 	
     /// <summary>
-    /// Update keeps the source looping while Up_spot is false, overriding OnTriggerExit's stop.
+    /// Update keeps the source looping while Up_spot is false, overriding OnTriggerExit's stop, and
+    /// spares the generator event's sound until the flicker is done.
     /// </summary>
     public virtual void Update () {
     	if(config.Up_spot == false){
     		if(!source.isPlaying) source.Play();
     	}
-    	else source.Stop();
+    	else if(!Events.eventScene2Generator) source.Stop();
     	if(onFlickerG.flickerDone) source.Stop();
     }
 }

@@ -70,8 +70,7 @@ public class Torch : MonoBehaviour
     public virtual IEnumerator torchOff () {
 		Check = true;
 		yield return new WaitForSeconds (0.05f);
-		// sound_on is used for switching off as well.
-		audioSource.clip = sound_on;
+		audioSource.clip = sound_off;
 		audioSource.Play();
 		torch.enabled = false;
 		lightOn = false;
@@ -91,10 +90,10 @@ public class Torch : MonoBehaviour
 			}
     		// If the torch is in neither state, Use_battery is never cleared and reloading stays
     		// blocked.
-    		if(torch.enabled == true && lightOn == true){
+    		else if(torch.enabled == true && lightOn == true){
     			Check = true;
 				yield return new WaitForSeconds (0.05f);
-				audioSource.clip = sound_on;
+				audioSource.clip = sound_off;
 				audioSource.Play();
 				torch.enabled = false;
 				lightOn = false;

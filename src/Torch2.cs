@@ -67,7 +67,7 @@ public class Torch2 : MonoBehaviour
     public virtual IEnumerator torchOff () {
 		Check = true;
 		yield return new WaitForSeconds (0.05f);
-		audioSource.clip = sound_on;
+		audioSource.clip = sound_off;
 		audioSource.Play();
 		torch.enabled = false;
 		lightOn = false;
@@ -86,10 +86,10 @@ public class Torch2 : MonoBehaviour
 				Use_battery = false;
 			}
     		// A mismatched enabled/lightOn pair leaves Use_battery set and blocks further reloads.
-    		if(torch.enabled == true && lightOn == true){
+    		else if(torch.enabled == true && lightOn == true){
     			Check = true;
 				yield return new WaitForSeconds (0.05f);
-				audioSource.clip = sound_on;
+				audioSource.clip = sound_off;
 				audioSource.Play();
 				torch.enabled = false;
 				lightOn = false;

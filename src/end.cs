@@ -45,9 +45,10 @@ public class end : MonoBehaviour {
         
         if (blur_iter <=0){
             ((Behaviour)myCam.GetComponent("BlurEffect")).enabled = false;
-            // Runs every frame once blur ends; FadeLight is destroyed, so later frames depend on
-            // how the destroyed light reads.
+            // Once blur ends, FadeLight is destroyed and this script switches itself off, so no
+            // later frame reads the destroyed light.
             Destroy(FadeLight);
+            enabled = false;
         }
     }
 

@@ -17,11 +17,12 @@ public class poezd: MonoBehaviour {
 	public GameObject col1;
 	public GameObject col2;
 	/// <summary>
-	/// The arrival runs only once: b is set at the end, though a second entry during the 10-second
-	/// wait would start it again.
+	/// The arrival runs only once: b is set as it starts, so a second entry during the 10-second
+	/// wait does nothing.
 	/// </summary>
 	public IEnumerator OnTriggerEnter (){
 		if(!b) {
+			b=true;
 			on = true;
 			he.animation.clip = clip;
 			he.animation.Play();
@@ -36,7 +37,6 @@ public class poezd: MonoBehaviour {
 			// into the train changes with them.
 			col2.active = true;
 			col1.active = false;
-			b=true;
 		}
 	}
 	

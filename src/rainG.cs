@@ -32,19 +32,21 @@ public class rainG : MonoBehaviour {
 		if (startTime==a && GameProgress.firstLevel2==a){
 			if (Timer > 0 ) Timer -= Time.deltaTime;
 			if (Timer < 0 ) Timer = 0;
-			// Timer is clamped to exactly 0, so this keeps calling PlayThunder every frame from
-			// then on.
-			if (Timer == 0) PlayThunder();
+			// Timer is clamped to exactly 0, so this calls PlayThunder every frame until Timer2
+			// runs out.
+			if (Timer == 0 && Timer2 > 0) PlayThunder();
 		}
 	}
 	/// <summary>
-	/// Called each frame once Timer hits zero, so it enables the light and restarts the clip every
-	/// frame; Timer2 counts down one second before the light goes off and dev is moved.
+	/// Called each frame of the flash; the first call starts the clip, and Timer2 counts down one
+	/// second before the light goes off and dev is moved.
 	/// </summary>
 	public void PlayThunder (){
+		if (!molniy.enabled) {
+			source.clip = sound;
+			source.Play();
+		}
 		molniy.enabled = true;
-		source.clip = sound;
-		source.Play();
 		if (Timer2 > 0 ) Timer2 -= Time.deltaTime;
 		if (Timer2 < 0 ) Timer2 = 0;
 		if (Timer2 == 0){

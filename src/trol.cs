@@ -12,8 +12,8 @@ public class trol : MonoBehaviour {
 	private bool b;
 	public Color c;
 	public trol (){
-		// Color takes 0 to 1 components, so values this size clamp to white.
-		c = new Color (218,218,255);
+		// Color takes 0 to 1 components: a pale blue of 218, 218, 255 out of 255.
+		c = new Color (218/255f,218/255f,1);
 	}
 	public void Awake (){
 		note.active = false;

@@ -59,6 +59,7 @@ public class LightEventTests : GameTest
         Assert.True(scene.molniy.enabled && scene.source.isPlaying);
         Run(1);
         Assert.False(scene.molniy.enabled);
+        Assert.Equal(scene.sound, scene.source.played.Single());
         Assert.Equal(5, scene.dev.transform.position.x);
     }
 
@@ -112,6 +113,8 @@ public class LightEventTests : GameTest
         scene.ofLight = Enumerable.Range(0, 8).Select(i => { var g = new GameObject("light " + i); g.AddComponent<AudioSource>(); return g.AddComponent<Light>(); }).ToArray();
         Enter(scene);
         Assert.True(scene.ofLight[0].audio.isPlaying);
+        Run(0.25f);
+        Enter(scene);
         Run(8);
         Assert.All(scene.ofLight, l => Assert.False(l));
         Run(5);
@@ -199,10 +202,9 @@ public class SoundEventTests : GameTest
         Run(1.6f);
         Assert.Equal(scene.sound1, scene.source.clip);
         Run(12.5f);
-        Assert.Equal(scene.sound4, scene.source.clip);
-        Assert.False(scene.source.enabled);
+        Assert.True(scene.source.isPlaying && scene.source.clip == scene.sound4);
         Run(4.7f);
-        Assert.False(scene.heart.mute);
+        Assert.False(scene.heart.mute || scene.source.enabled);
         Assert.Equal(0, scene.heart.volume, 3);
         Run(3.4f);
         Assert.True(scene.heart.mute);
@@ -226,8 +228,9 @@ public class SoundEventTests : GameTest
         Assert.False(scene.tuuSource.isPlaying);
         Music.TuuPlaybackEnabled = true;
         Frame();
+        Frame();
         Music.TuuPlaybackEnabled = false;
-        Assert.True(scene.tuuSource.isPlaying && scene.tuuSource.clip == scene.TuuClip);
+        Assert.True(scene.tuuSource.isPlaying && scene.tuuSource.played.Single() == scene.TuuClip);
     }
 
     [Fact]
@@ -276,6 +279,7 @@ public class SoundEventTests : GameTest
         Assert.Equal(scene.sound, scene.source.played.Single());
         Run(1.5f);
         Assert.Equal(0.5f, scene.source.volume, 1);
+        Enter(scene);
         Run(8.6f);
         Assert.True(Playing(scene.door1, scene.anim1) && Playing(scene.door2, scene.anim2));
         Assert.True(scene.col2.active && !scene.col1.active);

@@ -23,12 +23,15 @@ public class MainMenuTests : GameTest
         Assert.Equal(60, Application.targetFrameRate);
         Run(0.2f);
         Assert.True(Shows("Press any key"));
-        Press("space");
+        Input.Press("space");
+        Run(0.1f);
+        Input.Release("space");
         var menu = One<Menu2>();
         Assert.Equal(-145.6016f, menu.myCamera.position.x, 3);
         Assert.False(Shows("Play"));
         Run(4.5f);
         Assert.True(menu.light1.enabled && menu.light2.enabled && menu.bgMenu.enabled);
+        Assert.Equal(new[] { menu.aClip1, menu.aClip2 }, menu.source.played);
         Click("Play");
         Assert.Equal(1, Application.requestedLevel);
     }
@@ -48,8 +51,8 @@ public class MainMenuTests : GameTest
         var door = Scripted<MenuDoorB>();
         Run(1.65f);
         Assert.Empty(door.audio.played);
-        Run(0.1f);
-        Assert.Equal(door.sound, door.audio.played.First());
+        Run(0.2f);
+        Assert.Equal(door.sound, door.audio.played.Single());
     }
 }
 

@@ -171,8 +171,9 @@ public class TorchTests : GameTest
     [Fact]
     public void BatteryButtonRefillsAfterTwoSecondsButNotAtFullCharge()
     {
+        config.Up_spot = true;
         Level1();
-        Reset(2, 1);
+        var torch = Reset(2, 1);
         Press("battery");
         Run(2.1f);
         Assert.Equal(2, GameProgress.num_battery);
@@ -180,10 +181,15 @@ public class TorchTests : GameTest
         Frame();
         Assert.True(Shows("Батарейки: 2") && Shows("Enter B"));
         Press("battery");
-        Run(1.9f);
-        Assert.Equal(0.1f, GameProgress.charge);
+        Run(1);
+        Press("Torch");
+        Run(0.9f);
+        Assert.Equal(0.1f, GameProgress.charge, 2);
         Run(0.1f);
-        Assert.Equal((1, 1f), (GameProgress.num_battery, GameProgress.charge));
+        Assert.Equal(1, GameProgress.num_battery);
+        Assert.Equal(1, GameProgress.charge, 2);
+        Run(2.1f);
+        Assert.True(GameProgress.num_battery == 1 && torch.torch.enabled);
     }
 
     [Fact]
@@ -192,7 +198,7 @@ public class TorchTests : GameTest
         var level = Level1();
         var spot = One<Torch>().gameObject;
         var torch2 = spot.AddComponent<Torch2>();
-        torch2.torch = spot.GetComponent<Light>();
+        (torch2.torch, torch2.audioSource) = (spot.GetComponent<Light>(), spot.audio);
         torch2.enabled = false;
         GameProgress.startLevel2 = player.backLevel = false;
         var mover = Scripted<player>();
@@ -205,6 +211,12 @@ public class TorchTests : GameTest
         Assert.Equal(7, level.transform.position.x);
         Assert.True(torch2.enabled && !One<Torch>().enabled && !mover.flash.active);
         Assert.False(player.backLevel);
+        (Torch2.lightOn, GameProgress.num_battery, GameProgress.charge) = (false, 2, 0.1f);
+        Press("battery");
+        Run(1);
+        Press("Torch");
+        Run(3.2f);
+        Assert.True(GameProgress.num_battery == 1 && torch2.torch.enabled);
     }
 
     [Fact]
@@ -267,6 +279,23 @@ public class WalkingTests : GameTest
         Run(1);
         Assert.True(Player_move.runSpeed > 2.9f && !Fatigue.run);
         Assert.True(bar.pixelInset.width >= 1024);
+    }
+
+    [Fact]
+    public void StaminaDrainsAndRefillsAtAnUnlistedWidth()
+    {
+        Screen.SetResolution(1366, 768, true);
+        Player_move.runSpeed = 3;
+        OnMine.tEnter = Fatigue.run = false;
+        Level1();
+        var bar = One<Fatigue>().fatigue;
+        Input.SetAxis("Vertical", 1);
+        Input.Press("Run");
+        Run(1);
+        Assert.InRange(bar.pixelInset.width, 1250, 1300);
+        Input.Release("Run");
+        Run(1);
+        Assert.True(bar.pixelInset.width >= 1366);
     }
 
     [Fact]

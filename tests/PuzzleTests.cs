@@ -129,6 +129,7 @@ public class ValveAndGeneratorTests : GameTest
         Frame();
         Enter(room);
         Enter(zone, zone.collider);
+        Frame();
         Assert.True(room.spot.GetComponent<Flicker>().enabled && zone.source.isPlaying);
         Run(5.1f);
         Assert.False(room.spot.GetComponent<Light>().enabled);
@@ -183,7 +184,8 @@ public class DeathAndQuickTimeTests : GameTest
         Assert.False(box.GUIborder.enabled);
         Assert.True(box.Player.GetComponent<GrayscaleEffect>().enabled);
         Run(6.2f);
-        Assert.Equal(0, Time.timeScale);
+        Press("Use");
+        Assert.True(box && Time.timeScale == 0);
         Click("New game");
         Assert.Equal((4, 1f), (Application.requestedLevel, Time.timeScale));
     }
