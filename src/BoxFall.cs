@@ -167,8 +167,7 @@ public class BoxFall : UnityEngine.MonoBehaviour {
 	
 	// Only for the Window situation
 	public virtual void OnGUI() {
-		bool active = true;
-		if (this.window == active) {
+		if (this.window == true) {
 			// Integer pixel math: at 1920×1080 each button is 174×43, with New game at x 786 and
 			// Quit at x 970.
 			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - UnityEngine.Screen.width / 11, 20, UnityEngine.Screen.width / 11, UnityEngine.Screen.height / 25), "New game")) {

@@ -37,11 +37,10 @@ public class Dissipation : UnityEngine.MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		bool active = true;
-		if (this.lights[0].enabled == active) {
+		if (this.lights[0].enabled == true) {
 			this.s = true;
 		}
-		if (onFlickerG.flickerDone == active) {
+		if (onFlickerG.flickerDone == true) {
 			var flickering = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThan", UnityScript.Lang.UnityRuntimeServices.GetProperty(this.lights[2].GetComponent("Flicker"), "i"), 0);
 			if (Boo.Lang.Runtime.RuntimeServices.ToBool(flickering)) {
 				var dimmed = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityScript.Lang.UnityRuntimeServices.GetProperty(this.lights[2].GetComponent("Flicker"), "i"), UnityEngine.Time.deltaTime / 3);

@@ -16,18 +16,17 @@ public class Door : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual void Update() {
 		if (UnityEngine.Input.GetButtonDown("Use")) {
-			bool opened = true;
 			{
 				var aimed = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Door.name_hit_raycast, this.gameObject.name);
 				// check_door changes only after the clip finishes, so at most one of these two
 				// branches fires in a frame.
-				if (this.check_door != opened && Boo.Lang.Runtime.RuntimeServices.ToBool(aimed) && Door.available_door) {
+				if (this.check_door != true && Boo.Lang.Runtime.RuntimeServices.ToBool(aimed) && Door.available_door) {
 					StartCoroutine ("Open");
 				}
 			}
 			{
 				var aimed = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Door.name_hit_raycast, this.gameObject.name);
-				if (this.check_door == opened && Boo.Lang.Runtime.RuntimeServices.ToBool(aimed) && Door.available_door) {
+				if (this.check_door == true && Boo.Lang.Runtime.RuntimeServices.ToBool(aimed) && Door.available_door) {
 					StartCoroutine ("Close");
 				}
 			}

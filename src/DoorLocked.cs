@@ -29,8 +29,7 @@ public class DoorLocked : UnityEngine.MonoBehaviour {
 	}
 	
 	public virtual void OnGUI() {
-		bool shown = true;
-		if (this.text == shown) {
+		if (this.text == true) {
 			if (Language.thisLanguage == "Ru") {
 				var rect = new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 50, UnityEngine.Screen.height - 200, 100, 30);
 				UnityEngine.GUI.Label(rect, "Дверь закрыта");

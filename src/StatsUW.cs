@@ -8,10 +8,9 @@ public class StatsUW : MonoBehaviour
 	
 	
     public virtual void Update () {
-    	bool angle = true;
     	// A Slerp factor of 1 snaps straight to the target, so this flips upside down underwater
     	// and back instantly.
-    	if(angle == UnderWater.isUW){
+    	if(UnderWater.isUW){
     		Quaternion from1 = Quaternion.Euler(180,0,0);
     		transform.rotation = Quaternion.Slerp(transform.rotation, from1, 1);
     	}

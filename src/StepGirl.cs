@@ -36,9 +36,8 @@ public class StepGirl : MonoBehaviour
     }
 	
     public virtual void OnGUI () {
-    	bool angle = true;
 		// Label width and offset differ per language so each string stays centred.
-		if(text == angle){
+		if(text == true){
 		    if(Language.thisLanguage == "Ru") GUI.Label (new Rect ((Screen.width/2) - 50, Screen.height - 200, 100, 30), "Дверь закрыта");
 		    else GUI.Label (new Rect ((Screen.width/2) - 70, Screen.height - 200, 140, 30), "The door is locked");
 		}

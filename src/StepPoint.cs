@@ -27,9 +27,8 @@ public class StepPoint : MonoBehaviour
 	}
 	
     public virtual void OnTriggerEnter (Collider other) {
-		bool angle = true;
     	// Needs the locked door clicked first; p1 then unlocks SPointTwo and blocks replays.
-    	if(StepGirl.onClickDoor == angle && StepGirl.p1 == false){
+    	if(StepGirl.onClickDoor == true && StepGirl.p1 == false){
     		PlayDoorSequence();
     		StepGirl.p1 = true;
     	}

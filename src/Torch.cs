@@ -26,15 +26,14 @@ public class Torch : MonoBehaviour
 	}
 	
     public virtual void Update () {
-		bool angle = true;
 		// Toggling is only allowed while Up_spot is true and no toggle is in flight; Check blocks
 		// repeated presses during the 0.05 s delay.
-		if(config.Up_spot == angle && Check == false){
+		if(config.Up_spot == true && Check == false){
 			// Intensity follows charge, so the beam dims as it drains between 1 and 0.
 			torch.intensity = GameProgress.charge;
 			if(Input.GetButtonDown("Torch") && !(GameProgress.charge <= min_charge)) {
 				if(lightOn == false) StartCoroutine(torchOn());
-				if(lightOn == angle) StartCoroutine(torchOff());
+				if(lightOn == true) StartCoroutine(torchOff());
 			}
 		}
 		// Use_battery blocks a second reload until the running one finishes; a full charge refuses
@@ -50,7 +49,7 @@ public class Torch : MonoBehaviour
 			lightOn = false;
 		}
 		if(GameProgress.charge > max_charge) GameProgress.charge = max_charge;
-		if(lightOn == angle && !(GameProgress.charge <= min_charge)){
+		if(lightOn == true && !(GameProgress.charge <= min_charge)){
 			// Drains 1/300 per second, so a full charge lasts about 5 minutes of light.
 			GameProgress.charge = GameProgress.charge - Time.deltaTime / 300;
 			Debug.Log(GameProgress.charge);
@@ -111,8 +110,7 @@ public class Torch : MonoBehaviour
 	}
 	
     public virtual void OnGUI () {
-		bool angle = true;
-		if(GameProgress.num_battery > 0 && config.Up_spot == angle) GUI.Label (new Rect (50, 20, 300, 40), "Батарейки: "+GameProgress.num_battery);
+		if(GameProgress.num_battery > 0 && config.Up_spot == true) GUI.Label (new Rect (50, 20, 300, 40), "Батарейки: "+GameProgress.num_battery);
 		// The hint shows below 0.2 charge, about the last minute of light.
 		if(GameProgress.charge < 0.2f) GUI.Label (new Rect (Screen.width/2, Screen.height/2 + (Screen.height/3), 300, 30), "Enter B"); 
 	}

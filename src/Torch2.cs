@@ -26,14 +26,13 @@ public class Torch2 : MonoBehaviour
 	}
 	
     public virtual void Update () {
-		bool angle = true;
 		// Unlike Torch, the toggle does not depend on Up_spot, and Check is static so it is shared
 		// by all instances.
 		if(Check == false){
 			torch.intensity = GameProgress.charge;
 			if(Input.GetButtonDown("Torch") && !(GameProgress.charge <= min_charge)) {
 				if(lightOn == false) StartCoroutine(torchOn());
-				if(lightOn == angle) StartCoroutine(torchOff());
+				if(lightOn == true) StartCoroutine(torchOff());
 			}
 		}
 		// Same reload rules as Torch: one at a time, refused at full charge.
@@ -47,7 +46,7 @@ public class Torch2 : MonoBehaviour
 			lightOn = false;
 		}
 		if(GameProgress.charge > max_charge) GameProgress.charge = max_charge;
-		if(lightOn == angle && !(GameProgress.charge <= min_charge)){
+		if(lightOn == true && !(GameProgress.charge <= min_charge)){
 			// 1/300 per second: about 5 minutes from full to empty.
 			GameProgress.charge = GameProgress.charge - Time.deltaTime / 300;
 			Debug.Log(GameProgress.charge);

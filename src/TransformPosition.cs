@@ -43,9 +43,8 @@ public class TransformPosition : MonoBehaviour
 	}
 	
     public virtual void Update () {
-		bool angle = true;
     	// The blur radius grows by about 0.29 per second up to 2, roughly 7 s from zero.
-    	if(onTrigger == angle && myCam.GetComponent<SunShafts>().sunShaftBlurRadius < 2) myCam.GetComponent<SunShafts>().sunShaftBlurRadius += (Time.deltaTime / 3.5f);
+    	if(onTrigger == true && myCam.GetComponent<SunShafts>().sunShaftBlurRadius < 2) myCam.GetComponent<SunShafts>().sunShaftBlurRadius += (Time.deltaTime / 3.5f);
    	}
 	
     public virtual void dropCom () {

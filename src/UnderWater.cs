@@ -27,32 +27,29 @@ public class UnderWater : MonoBehaviour
 	}
 	
     public virtual void OnTriggerEnter (Collider other) {
-		bool angle = true;
-		bool angleSub = true;
 		// Fog density rises tenfold, 0.05 to 0.5, while under water.
-		if (other.collider.CompareTag("onWater") == angle){
+		if (other.collider.CompareTag("onWater")){
 			RenderSettings.fogColor = fogUW;
 			RenderSettings.fogDensity = 0.5f;
-			blurScript.GetComponent<BlurEffect>().enabled = angle;
+			blurScript.GetComponent<BlurEffect>().enabled = true;
 			blurScript.GetComponent<BlurEffect>().iterations = 1;
 			sound.mute = false;
 			heart.mute = false;
-			isUW = angle;
+			isUW = true;
 		}
 		// Objects tagged EditorOnly start the ducking and surfacing sound sequence.
-		if (other.collider.CompareTag("EditorOnly") == angleSub)
+		if (other.collider.CompareTag("EditorOnly"))
 			StartCoroutine(water());
 	}
 	
     public virtual void OnTriggerExit (Collider other) {
-		bool angle = false;
 		if (other.collider.CompareTag("onWater")){
 			RenderSettings.fogColor = fog;
 			RenderSettings.fogDensity = 0.05f;
-			blurScript.GetComponent<BlurEffect>().enabled = angle;
+			blurScript.GetComponent<BlurEffect>().enabled = false;
 			sound.mute = true;
 			heart.mute = true;
-			isUW = angle;
+			isUW = false;
 		}
 	}
 	

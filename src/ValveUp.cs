@@ -20,8 +20,7 @@ public class ValveUp : MonoBehaviour
     }
     
     public virtual void OpenValve () {
-		bool angle = true;
-		config.Up_valve = angle;
+		config.Up_valve = true;
         Destroy(gameObject);
     }
 }

@@ -25,12 +25,11 @@ public class onFlicker : MonoBehaviour {
 		spot.GetComponent<Flicker>().enabled = false;
 	}				
 	public void Update (){
-		var a = true;
 		// Raises Flicker.i by 1/6 per second while flickering, capped just past 2, so it reaches 2
 		// after about 12 seconds.
 		if (spot.GetComponent<Flicker>().enabled ==  true && spot.GetComponent<Flicker>().i <  2 && b  == false) spot.GetComponent<Flicker>().i += Time.deltaTime/6;			
 		// Lowers Flicker.i by 1 per second, so a value of 2 falls to 0 in about 2 seconds.
-		if (b == a && spot.GetComponent<Flicker>().i > 0) spot.GetComponent<Flicker>().i -= Time.deltaTime;
+		if (b == true && spot.GetComponent<Flicker>().i > 0) spot.GetComponent<Flicker>().i -= Time.deltaTime;
     }
 }
 [System.Serializable]
@@ -53,18 +52,17 @@ public class onFlickerG : MonoBehaviour {
 	}
 	
 	public void Update () {
-		var a = true;
 		if (spot.GetComponent<Flicker>().enabled ==  true && spot.GetComponent<Flicker>().i <  2 && flickerDone  == false) spot.GetComponent<Flicker>().i += Time.deltaTime/6;
 		
 		// Once flickerDone is set, Flicker.i drains and the light is forced back on every frame
 		// until it reaches zero.
-		if (flickerDone == a && spot.GetComponent<Flicker>().i > 0) {
+		if (flickerDone == true && spot.GetComponent<Flicker>().i > 0) {
 			spot.GetComponent<Flicker>().i -= Time.deltaTime;
 			TurnOnLight();
 		}
 		// When the drain finishes, flicker is stopped and this trigger object destroyed, so the
 		// sequence can happen only once.
-		if (flickerDone == a && spot.GetComponent<Flicker>().i <= 0) {
+		if (flickerDone == true && spot.GetComponent<Flicker>().i <= 0) {
 			spot.GetComponent<Flicker>().enabled = false;
 			Destroy(gameObject);
 		}			

@@ -9,10 +9,9 @@ public class player : MonoBehaviour {
 	public float y;
 	public float z;
 	public void Update (){
-		var a = true;
 		// Fires once per arrival at level 2; clearing backLevel stops the teleport from repeating
 		// every frame until startL sets it again.
-		if(backLevel == a && GameProgress.startLevel2== a){
+		if(backLevel == true && GameProgress.startLevel2== true){
 			play.transform.position = new Vector3(x, y, z);
 			// Swaps Torch for Torch2 on the spot and hides the flash object while the player is
 			// moved to x, y, z.

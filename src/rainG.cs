@@ -27,9 +27,8 @@ public class rainG : MonoBehaviour {
 		molniy.enabled = false;
 	}
 	public void Update (){
-		var a = true;
 		// Counts only after the trigger is entered and only while GameProgress.firstLevel2 is set.
-		if (startTime==a && GameProgress.firstLevel2==a){
+		if (startTime==true && GameProgress.firstLevel2==true){
 			if (Timer > 0 ) Timer -= Time.deltaTime;
 			if (Timer < 0 ) Timer = 0;
 			// Timer is clamped to exactly 0, so this calls PlayThunder every frame until Timer2

@@ -17,8 +17,7 @@ public class text : MonoBehaviour {
 		
 	}
 	public void OnGUI (){
-		var a = true;
-		if (textGui == a)
+		if (textGui == true)
 			if (Language.thisLanguage == "En"){
 				// Centred roughly at mid-width, three quarters down the screen.
 				GUI.Label(new Rect(Screen.width/2 -10, Screen.height/4*3, 50, 30), "Enter 'E'");
