@@ -35,28 +35,24 @@ public class BoxFall : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual System.Collections.IEnumerator button()
 	{
-		var newWidth = this.GUIborder.pixelInset.width - 2;
 		{
 			var inset = this.GUIborder.pixelInset;
-			inset.width = newWidth;
+			inset.width -= 2;
 			this.GUIborder.pixelInset = inset;
 		}
-		var newHeight = this.GUIborder.pixelInset.height - 2;
 		{
 			var inset = this.GUIborder.pixelInset;
-			inset.height = newHeight;
+			inset.height -= 2;
 			this.GUIborder.pixelInset = inset;
 		}
-		var newX = this.GUIborder.pixelInset.x + 1;
 		{
 			var inset = this.GUIborder.pixelInset;
-			inset.x = newX;
+			inset.x += 1;
 			this.GUIborder.pixelInset = inset;
 		}
-		var newY = this.GUIborder.pixelInset.y + 1;
 		{
 			var inset = this.GUIborder.pixelInset;
-			inset.y = newY;
+			inset.y += 1;
 			this.GUIborder.pixelInset = inset;
 		}
 		yield return null;
@@ -80,26 +76,22 @@ public class BoxFall : UnityEngine.MonoBehaviour {
 			// The border starts at 400×400, and the -200 offsets centre it on the GUITexture's
 			// position.
 			var inset = this.GUIborder.pixelInset;
-			var width = 400;
-			inset.width = width;
+			inset.width = 400;
 			this.GUIborder.pixelInset = inset;
 		}
 		{
 			var inset = this.GUIborder.pixelInset;
-			var height = 400;
-			inset.height = height;
+			inset.height = 400;
 			this.GUIborder.pixelInset = inset;
 		}
 		{
 			var inset = this.GUIborder.pixelInset;
-			var left = -200;
-			inset.x = left;
+			inset.x = -200;
 			this.GUIborder.pixelInset = inset;
 		}
 		{
 			var inset = this.GUIborder.pixelInset;
-			var bottom = -200;
-			inset.y = bottom;
+			inset.y = -200;
 			this.GUIborder.pixelInset = inset;
 		}
 		this.onTrigger = true;

@@ -20,13 +20,13 @@ public class Door : UnityEngine.MonoBehaviour {
 				var aimed = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Door.name_hit_raycast, this.gameObject.name);
 				// check_door changes only after the clip finishes, so at most one of these two
 				// branches fires in a frame.
-				if (this.check_door != true && Boo.Lang.Runtime.RuntimeServices.ToBool(aimed) && Door.available_door) {
+				if (this.check_door != true && aimed && Door.available_door) {
 					StartCoroutine ("Open");
 				}
 			}
 			{
 				var aimed = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Door.name_hit_raycast, this.gameObject.name);
-				if (this.check_door == true && Boo.Lang.Runtime.RuntimeServices.ToBool(aimed) && Door.available_door) {
+				if (this.check_door == true && aimed && Door.available_door) {
 					StartCoroutine ("Close");
 				}
 			}
@@ -38,7 +38,7 @@ public class Door : UnityEngine.MonoBehaviour {
 			var idle = !this.animation.isPlaying;
 			// Sound plays only when no clip is running, so presses while the door is still moving
 			// add no extra sound.
-			if (Boo.Lang.Runtime.RuntimeServices.ToBool(idle) && (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.sound_open, null) != true)) {
+			if (idle && (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.sound_open, null) != true)) {
 				this.audio.Stop();
 				this.audio.PlayOneShot(this.sound_open);
 			}
@@ -54,7 +54,7 @@ public class Door : UnityEngine.MonoBehaviour {
 	public virtual System.Collections.IEnumerator Close() {
 		{
 			var idle = !this.animation.isPlaying;
-			if (Boo.Lang.Runtime.RuntimeServices.ToBool(idle) && (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.sound_close, null) != true)) {
+			if (idle && (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.sound_close, null) != true)) {
 				this.audio.Stop();
 				this.audio.PlayOneShot(this.sound_close);
 			}

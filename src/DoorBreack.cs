@@ -9,7 +9,7 @@ public class DoorBreack : UnityEngine.MonoBehaviour {
 		if (UnityEngine.Input.GetButtonDown("Use")) {
 			var aimed = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(DoorBreack.name_hit_raycast, this.gameObject.name);
 			// Once the static eventScene2Tuck is true, no DoorBreack answers Use any more.
-			if ((Events.eventScene2Tuck != true) && Boo.Lang.Runtime.RuntimeServices.ToBool(aimed) && DoorBreack.available_tuck) {
+			if ((Events.eventScene2Tuck != true) && aimed && DoorBreack.available_tuck) {
 				StartCoroutine ("Tuck");
 			}
 		}

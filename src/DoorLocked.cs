@@ -22,7 +22,7 @@ public class DoorLocked : UnityEngine.MonoBehaviour {
 			var aimed = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(DoorLocked.name_hit_raycast, this.gameObject.name);
 			// This keeps no flag and is never destroyed, so every aimed press replays the sound
 			// and message.
-			if (Boo.Lang.Runtime.RuntimeServices.ToBool(aimed) && DoorLocked.available_doorB) {
+			if (aimed && DoorLocked.available_doorB) {
 				StartCoroutine ("lock");
 			}
 		}

@@ -41,19 +41,17 @@ public class Fatigue : UnityEngine.MonoBehaviour {
 	}
 	
 	public virtual void RecoverStamina() {
-		var width = this.fatigue.pixelInset.width + UnityEngine.Time.deltaTime * (Player_move.runSpeed * this.bottom);
 		{
 			var inset = this.fatigue.pixelInset;
-			inset.width = width;
+			inset.width += UnityEngine.Time.deltaTime * (Player_move.runSpeed * this.bottom);
 			this.fatigue.pixelInset = inset;
 		}
 	}
 	
 	public virtual void abottom() {
-		var width = this.fatigue.pixelInset.width - UnityEngine.Time.deltaTime * (Player_move.runSpeed * this.top);
 		{
 			var inset = this.fatigue.pixelInset;
-			inset.width = width;
+			inset.width -= UnityEngine.Time.deltaTime * (Player_move.runSpeed * this.top);
 			this.fatigue.pixelInset = inset;
 		}
 	}

@@ -22,7 +22,7 @@ public class Fnish : UnityEngine.MonoBehaviour {
 	public virtual void Update() {
 		if (UnityEngine.Input.GetButtonDown("Use")) {
 			var aimed = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Fnish.name_hit_raycast, this.gameObject.name);
-			if (Boo.Lang.Runtime.RuntimeServices.ToBool(aimed) && Fnish.available_finish) {
+			if (aimed && Fnish.available_finish) {
 				this.PlayFinish();
 			}
 		}

@@ -33,7 +33,7 @@ public class Footsteps : UnityEngine.MonoBehaviour {
 		this.stepping = true;
 		this.audioSource.pitch = randomPitch;
 		var onTonnel = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.material, "Tonnel");
-		if (Boo.Lang.Runtime.RuntimeServices.ToBool(onTonnel)) {
+		if (onTonnel) {
 			// Integer Random.Range excludes the upper bound, so the index stays valid. The array
 			// for each surface must be non-empty.
 			var index = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.FootStepsTonnel));
@@ -41,37 +41,37 @@ public class Footsteps : UnityEngine.MonoBehaviour {
 			yield return new UnityEngine.WaitForSeconds(this.StepTime + pitchOffset);
 		}
 		var onMine = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.material, "Mine");
-		if (Boo.Lang.Runtime.RuntimeServices.ToBool(onMine)) {
+		if (onMine) {
 			var index = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.FootStepsMine));
 			this.audioSource.PlayOneShot(this.FootStepsMine[index]);
 			yield return new UnityEngine.WaitForSeconds(this.StepTime + pitchOffset);
 		}
 		var onWood = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.material, "Wood");
-		if (Boo.Lang.Runtime.RuntimeServices.ToBool(onWood)) {
+		if (onWood) {
 			var index = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.FootStepsWood));
 			this.audioSource.PlayOneShot(this.FootStepsWood[index]);
 			yield return new UnityEngine.WaitForSeconds(this.StepTime + pitchOffset);
 		}
 		var onMetal = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.material, "Metal");
-		if (Boo.Lang.Runtime.RuntimeServices.ToBool(onMetal)) {
+		if (onMetal) {
 			var index = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.FootStepsMetal));
 			this.audioSource.PlayOneShot(this.FootStepsMetal[index]);
 			yield return new UnityEngine.WaitForSeconds(this.StepTime + pitchOffset);
 		}
 		var onRoom = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.material, "Room");
-		if (Boo.Lang.Runtime.RuntimeServices.ToBool(onRoom)) {
+		if (onRoom) {
 			var index = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.FootStepsRoom));
 			this.audioSource.PlayOneShot(this.FootStepsRoom[index]);
 			yield return new UnityEngine.WaitForSeconds(this.StepTime + pitchOffset);
 		}
 		var onStone = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.material, "Stone");
-		if (Boo.Lang.Runtime.RuntimeServices.ToBool(onStone)) {
+		if (onStone) {
 			var index = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.FootStepsStone));
 			this.audioSource.PlayOneShot(this.FootStepsStone[index]);
 			yield return new UnityEngine.WaitForSeconds(this.StepTime + pitchOffset);
 		}
 		var onWater = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.material, "Water");
-		if (Boo.Lang.Runtime.RuntimeServices.ToBool(onWater)) {
+		if (onWater) {
 			var index = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.FootStepsWater));
 			this.audioSource.PlayOneShot(this.FootStepsWater[index]);
 			yield return new UnityEngine.WaitForSeconds(this.StepTime + pitchOffset);
