@@ -3,12 +3,12 @@ public class Dissipation : UnityEngine.MonoBehaviour {
 	public UnityEngine.Light[] lights;
 	public UnityEngine.AudioClip ambientClip;
 	private bool vkl = false;
-	private bool s = false;
+	private bool lit = false;
 	
 	public virtual System.Collections.IEnumerator OnTriggerEnter() {
-		// s turns true only once lights[0] has been enabled. lights needs at least three entries,
+		// lit turns true only once lights[0] has been enabled. lights needs at least three entries,
 		// since index 2 is used.
-		if (this.s && !this.vkl) {
+		if (this.lit && !this.vkl) {
 			this.vkl = true;
 			Boo.Lang.Runtime.RuntimeServices.SetProperty(this.lights[0].GetComponent("Flicker"), "enabled", true);
 			yield return new UnityEngine.WaitForSeconds(1);
@@ -38,7 +38,7 @@ public class Dissipation : UnityEngine.MonoBehaviour {
 	
 	public virtual void Update() {
 		if (this.lights[0].enabled == true) {
-			this.s = true;
+			this.lit = true;
 		}
 		if (onFlickerG.flickerDone == true) {
 			var flickering = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThan", UnityScript.Lang.UnityRuntimeServices.GetProperty(this.lights[2].GetComponent("Flicker"), "i"), 0);

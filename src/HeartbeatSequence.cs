@@ -9,8 +9,8 @@ public class HeartbeatSequence : MonoBehaviour {
     public AudioClip sound4;
     public AudioSource source;
     public AudioSource heart;
-    private bool b= false;
-    private bool bo = false;
+    private bool fadeIn= false;
+    private bool fadeOut = false;
 
     /// <summary>
     /// Runs as a coroutine on trigger entry; total length is about 23 seconds of scaled time, with
@@ -18,7 +18,7 @@ public class HeartbeatSequence : MonoBehaviour {
     /// </summary>
     public IEnumerator OnTriggerEnter()
     {
-        b = true;
+        fadeIn = true;
         heart.mute = false;
         heart.volume = 0;
         source.enabled = true;
@@ -45,8 +45,8 @@ public class HeartbeatSequence : MonoBehaviour {
         // The source is switched off once sound4 has had its 4 s.
         source.enabled = false;
 
-        bo = true;
-        b = false;
+        fadeOut = true;
+        fadeIn = false;
         yield return new WaitForSeconds(4f);
         heart.mute = true;
     }
@@ -55,8 +55,8 @@ public class HeartbeatSequence : MonoBehaviour {
     {
         // Fades the heartbeat up at 0.5 per second to a ceiling of 0.3, taking roughly 0.6
         // seconds.
-        if (b && heart.volume < 0.3f) heart.volume += Time.deltaTime / 2;
-        // Once bo is set, b is cleared and the heartbeat fades out at 0.5 per second.
-        if (bo && heart.volume > 0) heart.volume -= Time.deltaTime / 2;
+        if (fadeIn && heart.volume < 0.3f) heart.volume += Time.deltaTime / 2;
+        // Once fadeOut is set, fadeIn is cleared and the heartbeat fades out at 0.5 per second.
+        if (fadeOut && heart.volume > 0) heart.volume -= Time.deltaTime / 2;
     }
 }

@@ -6,7 +6,7 @@ public class Quest : MonoBehaviour
 {
 	public AudioClip sound;
 	public AudioSource source;
-	private bool b;
+	private bool showQuest;
  
 	
     public virtual IEnumerator Start () {
@@ -14,12 +14,12 @@ public class Quest : MonoBehaviour
 		yield return new WaitForSeconds(40);
 		source.audio.PlayOneShot(sound);
 		yield return new WaitForSeconds(2);
-		b = true;
+		showQuest = true;
 		yield return new WaitForSeconds(3);
-		b = false;
+		showQuest = false;
 	}
 	
     public virtual void OnGUI () {
-    	if(b) GUI.Label (new Rect (100, 50, 300, 20), Language.questFirst);
+    	if(showQuest) GUI.Label (new Rect (100, 50, 300, 20), Language.questFirst);
     }
 }

@@ -7,8 +7,8 @@ public class SlowMotionFade : MonoBehaviour {
     public Light Spotlight;
     public Camera cam;
 
-    private bool b = false;
-    private bool t = false;
+    private bool slowed = false;
+    private bool recovering = false;
 
     public int level;
 
@@ -29,9 +29,9 @@ public class SlowMotionFade : MonoBehaviour {
         Time.timeScale = 0.02f;
         girl.active = true;
         Spotlight.enabled = true;
-        b = true;
+        slowed = true;
         yield return new WaitForSeconds(0.1f);
-        t = true;
+        recovering = true;
         audio.PlayOneShot(sound);
     }
 
@@ -48,22 +48,22 @@ public class SlowMotionFade : MonoBehaviour {
     {
         Debug.Log(Time.timeScale);
 
-        if ((t == true) && Time.timeScale < 1)
+        if ((recovering == true) && Time.timeScale < 1)
         {
             StartCoroutine(IncreaseTimeScale());
         }
 
             // When speed recovers past 0.9 the given level loads, so the zoom and the destruction
             // of the girl must happen before that.
-            if (b == true && Time.timeScale > 0.9f)
+            if (slowed == true && Time.timeScale > 0.9f)
         {
         Application.LoadLevel(level);
         }
 
-        if (b == true && t == false)
+        if (slowed == true && recovering == false)
         {
-            // Zoom runs only during the slow start before t is set, at 80 degrees per scaled
-            // second.
+            // Zoom runs only during the slow start before recovering is set, at 80 degrees
+            // per scaled second.
             cam.fieldOfView -= Time.deltaTime * 80;
         }
         
@@ -75,7 +75,7 @@ public class SlowMotionFade : MonoBehaviour {
         }
 
         // Destroy is called on every frame once the time scale passes 0.36.
-        if (b == true && Time.timeScale > 0.36)
+        if (slowed == true && Time.timeScale > 0.36)
         {
             Destroy(girl);
         }

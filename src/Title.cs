@@ -4,14 +4,14 @@ using System.Collections;
 [System.Serializable]
 public class Title : MonoBehaviour
 {
-	private bool b;
+	private bool showQuit;
 	public Texture2D cursorImage;
 	public Title () {}
 	
     public virtual IEnumerator Start () {
 		// The quit button and cursor appear only after 10 s.
 		yield return new WaitForSeconds(10);
-		b = true;
+		showQuit = true;
 		Screen.lockCursor = false;
 	}
 	
@@ -25,7 +25,7 @@ public class Title : MonoBehaviour
 	}
 	
     public virtual void OnGUI () {
-    	if(b){	
+    	if(showQuit){	
 			if (GUI.Button (new Rect (Screen.width/2 - 50, Screen.height/2 - 16, 110, 32), Language.aQuit)) Application.Quit();
 			DrawCursor();
 		}

@@ -7,32 +7,32 @@ public class iWatch : MonoBehaviour {
      * применяется на все обьекты в которые мы встраеваем этот скрипт
      */
     public Camera cam;
-    private bool b = false;
-    private bool bo = false;
+    private bool entered = false;
+    private bool zoomingOut = false;
 
     public virtual void OnTriggerEnter()
     {
-        b = true;
+        entered = true;
     }
     public virtual void Update()
     {
-        if (b == true)
+        if (entered == true)
         {
             // Zooms in at 11 degrees per second to about 35, then back out to 60; the 36 threshold
             // turns the direction.
-            if (cam.fieldOfView > 35 && bo == false)
+            if (cam.fieldOfView > 35 && zoomingOut == false)
             {
                 cam.fieldOfView -= Time.deltaTime * 11;
             }
 
-            if (cam.fieldOfView < 60 && bo == true)
+            if (cam.fieldOfView < 60 && zoomingOut == true)
             {
                 cam.fieldOfView += Time.deltaTime * 11;
             }
 
             if (cam.fieldOfView < 36)
             {
-                bo = true;
+                zoomingOut = true;
             }
         }
     }

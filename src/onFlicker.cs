@@ -3,7 +3,7 @@ using System.Collections;
 [System.Serializable]
 public class onFlicker : MonoBehaviour {
 	public GameObject spot;
-	private bool b;
+	private bool draining;
 	/// <summary>
 	/// Runs as a coroutine on each trigger entry: flicker for 10 seconds, dark for 6, light back
 	/// for 6, then flicker stops. Re-entering starts another overlapping run.
@@ -17,8 +17,8 @@ public class onFlicker : MonoBehaviour {
 		config.Up_spot = false;
 		audio.Play();
 		yield return new WaitForSeconds (6);
-		// From here Update stops raising Flicker.i and drains it instead; b is never reset.
-		b = true;
+		// From here Update stops raising Flicker.i and drains it instead; draining is never reset.
+		draining = true;
 		spot.GetComponent<Light>().enabled = true;
 		config.Up_spot = true;
 		yield return new WaitForSeconds (6);
@@ -27,9 +27,9 @@ public class onFlicker : MonoBehaviour {
 	public void Update (){
 		// Raises Flicker.i by 1/6 per second while flickering, capped just past 2, so it reaches 2
 		// after about 12 seconds.
-		if (spot.GetComponent<Flicker>().enabled ==  true && spot.GetComponent<Flicker>().i <  2 && b  == false) spot.GetComponent<Flicker>().i += Time.deltaTime/6;			
+		if (spot.GetComponent<Flicker>().enabled ==  true && spot.GetComponent<Flicker>().i <  2 && draining  == false) spot.GetComponent<Flicker>().i += Time.deltaTime/6;			
 		// Lowers Flicker.i by 1 per second, so a value of 2 falls to 0 in about 2 seconds.
-		if (b == true && spot.GetComponent<Flicker>().i > 0) spot.GetComponent<Flicker>().i -= Time.deltaTime;
+		if (draining == true && spot.GetComponent<Flicker>().i > 0) spot.GetComponent<Flicker>().i -= Time.deltaTime;
     }
 }
 [System.Serializable]

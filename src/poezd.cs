@@ -12,17 +12,17 @@ public class poezd: MonoBehaviour {
 	public AnimationClip anim1;
 	public AnimationClip anim2;
 	
-	private bool b;
+	private bool arrived;
 	private bool on;
 	public GameObject col1;
 	public GameObject col2;
 	/// <summary>
-	/// The arrival runs only once: b is set as it starts, so a second entry during the 10-second
-	/// wait does nothing.
+	/// The arrival runs only once: arrived is set as it starts, so a second entry during the
+	/// 10-second wait does nothing.
 	/// </summary>
 	public IEnumerator OnTriggerEnter (){
-		if(!b) {
-			b=true;
+		if(!arrived) {
+			arrived=true;
 			on = true;
 			he.animation.clip = clip;
 			he.animation.Play();

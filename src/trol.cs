@@ -9,7 +9,7 @@ public class trol : MonoBehaviour {
 	public AudioClip sound;
 	public AudioSource source;
 	public Light t;
-	private bool b;
+	private bool played;
 	public Color c;
 	public trol (){
 		// Color takes 0 to 1 components: a pale blue of 218, 218, 255 out of 255.
@@ -30,7 +30,7 @@ public class trol : MonoBehaviour {
 	public IEnumerator aPlay (){ 
 		// One-time sequence: one second of flicker, then animation and sound, then a steady
 		// recoloured light.
-		if(b ==  false) {
+		if(played ==  false) {
 			t.GetComponent<Flicker>().enabled = true;
 			yield return new WaitForSeconds (1);
 			animTrigger.animation.clip = anim;
@@ -39,7 +39,7 @@ public class trol : MonoBehaviour {
 			source.audio.Play();
 			t.GetComponent<Flicker>().enabled = false;
 			t.color = c;
-			b = true;
+			played = true;
 		}
 		// The trigger is always destroyed 5 seconds after each run.
 		Destroy(gameObject, 5);
