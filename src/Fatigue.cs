@@ -2,8 +2,8 @@
 public class Fatigue : UnityEngine.MonoBehaviour {
 	public UnityEngine.GUITexture fatigue;
 	public static bool run = false;
-	private float top = 0f;
-	private float bottom = 0f;
+	private float drainRate = 0f;
+	private float recoverRate = 0f;
 	
 	public virtual void Awake() {
 		var width = UnityEngine.Screen.width;
@@ -16,26 +16,26 @@ public class Fatigue : UnityEngine.MonoBehaviour {
 		// get the same rates from the width itself.
 		switch (UnityEngine.Screen.width) {
 			case 1024:
-				// bottom/top is 1.6, so a full bar empties in 40.6/runSpeed seconds and refills in
-				// 25.4/runSpeed seconds.
-				this.top = 25.19685f;
-				this.bottom = 40.31496f;
+				// recoverRate/drainRate is 1.6, so a full bar empties in 40.6/runSpeed seconds and
+				// refills in 25.4/runSpeed seconds.
+				this.drainRate = 25.19685f;
+				this.recoverRate = 40.31496f;
 				break ;
 			case 1280:
-				this.top = 31.496063f;
-				this.bottom = 50.3937f;
+				this.drainRate = 31.496063f;
+				this.recoverRate = 50.3937f;
 				break ;
 			case 1680:
-				this.top = 41.33858f;
-				this.bottom = 66.14173f;
+				this.drainRate = 41.33858f;
+				this.recoverRate = 66.14173f;
 				break ;
 			case 1920:
-				this.top = 47.244095f;
-				this.bottom = 75.59055f;
+				this.drainRate = 47.244095f;
+				this.recoverRate = 75.59055f;
 				break ;
 			default:
-				this.top = width / 40.64f;
-				this.bottom = width / 25.4f;
+				this.drainRate = width / 40.64f;
+				this.recoverRate = width / 25.4f;
 				break ;
 		}
 	}
@@ -43,15 +43,15 @@ public class Fatigue : UnityEngine.MonoBehaviour {
 	public virtual void RecoverStamina() {
 		{
 			var inset = this.fatigue.pixelInset;
-			inset.width += UnityEngine.Time.deltaTime * (Player_move.runSpeed * this.bottom);
+			inset.width += UnityEngine.Time.deltaTime * (Player_move.runSpeed * this.recoverRate);
 			this.fatigue.pixelInset = inset;
 		}
 	}
 	
-	public virtual void abottom() {
+	public virtual void DrainStamina() {
 		{
 			var inset = this.fatigue.pixelInset;
-			inset.width -= UnityEngine.Time.deltaTime * (Player_move.runSpeed * this.top);
+			inset.width -= UnityEngine.Time.deltaTime * (Player_move.runSpeed * this.drainRate);
 			this.fatigue.pixelInset = inset;
 		}
 	}
@@ -60,7 +60,7 @@ public class Fatigue : UnityEngine.MonoBehaviour {
 		if (Fatigue.run) {
 			// A step may overshoot past 0 or past the screen width by one frame's amount.
 			if (!(this.fatigue.pixelInset.width < 0)) {
-				this.abottom();
+				this.DrainStamina();
 			}
 		}
 		if (!Fatigue.run) {
