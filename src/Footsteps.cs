@@ -28,7 +28,7 @@ public class Footsteps : UnityEngine.MonoBehaviour {
 	public virtual System.Collections.IEnumerator WalkSound() {
 		// The step interval is 0.44–0.56 s of scaled time. At timeScale 0.1 that is 4.4–5.6 real
 		// seconds, and at 0 no further steps start.
-		var pitchOffset = UnityEngine.Random.Range(-0.06f, 0.06f);
+		var timeOffset = UnityEngine.Random.Range(-0.06f, 0.06f);
 		var randomPitch = UnityEngine.Random.Range(0.9f, 1.1f);
 		this.stepping = true;
 		this.audioSource.pitch = randomPitch;
@@ -38,43 +38,43 @@ public class Footsteps : UnityEngine.MonoBehaviour {
 			// for each surface must be non-empty.
 			var index = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.FootStepsTonnel));
 			this.audioSource.PlayOneShot(this.FootStepsTonnel[index]);
-			yield return new UnityEngine.WaitForSeconds(this.StepTime + pitchOffset);
+			yield return new UnityEngine.WaitForSeconds(this.StepTime + timeOffset);
 		}
 		var onMine = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.material, "Mine");
 		if (onMine) {
 			var index = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.FootStepsMine));
 			this.audioSource.PlayOneShot(this.FootStepsMine[index]);
-			yield return new UnityEngine.WaitForSeconds(this.StepTime + pitchOffset);
+			yield return new UnityEngine.WaitForSeconds(this.StepTime + timeOffset);
 		}
 		var onWood = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.material, "Wood");
 		if (onWood) {
 			var index = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.FootStepsWood));
 			this.audioSource.PlayOneShot(this.FootStepsWood[index]);
-			yield return new UnityEngine.WaitForSeconds(this.StepTime + pitchOffset);
+			yield return new UnityEngine.WaitForSeconds(this.StepTime + timeOffset);
 		}
 		var onMetal = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.material, "Metal");
 		if (onMetal) {
 			var index = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.FootStepsMetal));
 			this.audioSource.PlayOneShot(this.FootStepsMetal[index]);
-			yield return new UnityEngine.WaitForSeconds(this.StepTime + pitchOffset);
+			yield return new UnityEngine.WaitForSeconds(this.StepTime + timeOffset);
 		}
 		var onRoom = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.material, "Room");
 		if (onRoom) {
 			var index = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.FootStepsRoom));
 			this.audioSource.PlayOneShot(this.FootStepsRoom[index]);
-			yield return new UnityEngine.WaitForSeconds(this.StepTime + pitchOffset);
+			yield return new UnityEngine.WaitForSeconds(this.StepTime + timeOffset);
 		}
 		var onStone = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.material, "Stone");
 		if (onStone) {
 			var index = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.FootStepsStone));
 			this.audioSource.PlayOneShot(this.FootStepsStone[index]);
-			yield return new UnityEngine.WaitForSeconds(this.StepTime + pitchOffset);
+			yield return new UnityEngine.WaitForSeconds(this.StepTime + timeOffset);
 		}
 		var onWater = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.material, "Water");
 		if (onWater) {
 			var index = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.FootStepsWater));
 			this.audioSource.PlayOneShot(this.FootStepsWater[index]);
-			yield return new UnityEngine.WaitForSeconds(this.StepTime + pitchOffset);
+			yield return new UnityEngine.WaitForSeconds(this.StepTime + timeOffset);
 		}
 		// With no matching material (still null before the first tagged hit), nothing plays and
 		// stepping clears at once, so Update retries next frame.
