@@ -40,15 +40,8 @@ namespace Boo.Lang.Runtime
             return lhs.Equals(rhs);
         }
 
-        public static bool ToBool(object value) => value switch
-        {
-            null => false,
-            bool b => b,
-            UnityEngine.Object o => o,
-            string _ => true,
-            IConvertible n => n.ToDouble(null) != 0,
-            _ => true,
-        };
+        /// <summary>Truth of a late-bound comparison's result.</summary>
+        public static bool ToBool(object value) => (bool)value;
     }
 }
 
